@@ -67,6 +67,8 @@ public partial class MainWindow : Window, INotifyPropertyChanged
 
                 button.IsChecked = checkedValue;
                 var style = this.FindResource("ToggleButton") as Style;
+                button.Style = style;
+                test.Children.Add(button);
         }
 
 
@@ -83,9 +85,7 @@ public partial class MainWindow : Window, INotifyPropertyChanged
             System.Console.WriteLine(button.IsChecked.Value + " " + checkedValue);
             if(button.IsChecked.Value && checkedValue)
             {
-                // This always clears the XAML radio button, even when the sender is the one built
-                // in the constructor.
-                radiobutton.IsChecked = false;
+                button.IsChecked = false;
             }
             // This is recorded after any clearing above, so the next click on a checked button
             // sees the cleared state.
