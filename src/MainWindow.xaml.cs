@@ -57,6 +57,7 @@ public partial class MainWindow : Window, INotifyPropertyChanged
                 var cb = new CheckBox
                 {
                         Name = "cb_1",
+                        IsEnabled = false,
                 };
                 test.Children.Add(cb);
 
@@ -153,7 +154,10 @@ public partial class MainWindow : Window, INotifyPropertyChanged
         }
         private void EnableCheckboxes_Checked (object sender, RoutedEventArgs e)
         {
-                
+                foreach(var box in test.Children.OfType<CheckBox>())
+                {
+                        box.IsEnabled = EnableCheckboxes.IsChecked.Value;
+                }
         }
 
         public bool Red
