@@ -61,14 +61,11 @@ public partial class MainWindow : Window, INotifyPropertyChanged
                 };
                 test.Children.Add(cb);
 
-                var button = new RadioButton
-                {
-                };
+                var button = new RadioButton();
                 button.Click += radiobutton_Checked;
 
                 button.IsChecked = checkedValue;
-                var style = this.FindResource("ToggleButton") as Style;
-                button.Style = style;
+                button.Style = this.FindResource("ToggleButton") as Style;
                 test.Children.Add(button);
         }
 
