@@ -62,7 +62,7 @@ public partial class MainWindow : Window, INotifyPropertyChanged
                 test.Children.Add(cb);
 
                 var button = new RadioButton();
-                button.Click += radiobutton_Checked;
+                button.Click += radiobutton_Click;
 
                 button.IsChecked = checkedValue;
                 button.Style = this.FindResource("ToggleButton") as Style;
@@ -76,7 +76,7 @@ public partial class MainWindow : Window, INotifyPropertyChanged
         /// when it was already checked before the click. checkedValue holds the state from the
         /// previous click.
         /// </summary>
-        private void radiobutton_Checked (object sender, RoutedEventArgs e)
+        private void radiobutton_Click (object sender, RoutedEventArgs e)
 
         {
             var button = (RadioButton)sender;
